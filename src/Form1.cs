@@ -21,12 +21,12 @@ namespace CalendarPrint
             this.dateTimePicker1 = new DateTimePicker();
             this.button1 = new Button();
             this.dateTimePicker1.Location = new Point(12, 12);
-            this.dateTimePicker1.Width = 200;
+            this.dateTimePicker1.Width = 250;
             this.button1.Location = new Point(12, 44);
             this.button1.AutoSize = true;
             this.button1.Text = "Стварыць каляндар";
             this.button1.Click += new EventHandler(this.button1_Click);
-            this.ClientSize = new Size(224, 80);
+            this.ClientSize = new Size(274, 80);
             this.Controls.Add(this.dateTimePicker1);
             this.Controls.Add(this.button1);
             this.Text = "Выберыце дату";
