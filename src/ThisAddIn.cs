@@ -122,7 +122,7 @@ namespace CalendarPrint
             }
         }
 
-        private static void StringMonth(dynamic aplicacia, DateTime thisDate2)
+        private static void StringMonth(dynamic wSheet, DateTime thisDate2)
         {
             int month1 = thisDate2.Month;
             string monthText = "";
@@ -166,8 +166,8 @@ namespace CalendarPrint
                     monthText = "Снежань";
                     break;
             }
-            aplicacia.Cells[1, 7] = monthText;
-            aplicacia.Cells[1, 7].Font.Size = 36;
+            wSheet.Cells[1, 7] = monthText;
+            wSheet.Cells[1, 7].Font.Size = 36;
 
 
         }
