@@ -124,10 +124,9 @@ namespace CalendarPrint
 
         private static void StringMonth(dynamic wSheet, DateTime thisDate2)
         {
-            int month1 = thisDate2.Month;
             string monthText = "";
 
-            switch (month1)
+            switch (thisDate2.Month)
             {
                 case 1:
                     monthText = "Студзень";
