@@ -114,7 +114,7 @@ namespace CalendarPrint
             {
                 wSheet.Cells[row, column + i] = dayArray[i].Day;
                 MarkCell(wSheet.Cells[row, column + i], dayArray[i]);
-                if (Math.IEEERemainder((double) (column + i), 8) == 0)
+                if (Math.IEEERemainder(column + i, 8) == 0)
                 {
                     row += 1;
                     column -= 7;
