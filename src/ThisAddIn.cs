@@ -186,13 +186,13 @@ namespace CalendarPrint
             border.Weight = Office.XlBorderWeight.xlThin;
         }
 
-        private void MarkCell(dynamic cell, DateTime thisDate1)
+        private void MarkCell(dynamic cell, DateTime day)
         {
             MarkBold(cell.Borders[Border.Top]);
             MarkBold(cell.Borders[Border.Bottom]);
             MarkBold(cell.Borders[Border.Left]);
             MarkBold(cell.Borders[Border.Right]);
-            if (thisDate1.DayOfWeek == DayOfWeek.Sunday)
+            if (day.DayOfWeek == DayOfWeek.Sunday)
             {
                 cell.Font.Color = -16776961;
             }
