@@ -79,9 +79,9 @@ namespace CalendarPrint
             wSheet.Cells[3, 6] = "Пятніца";
             wSheet.Cells[3, 7] = "Субота";
             wSheet.Cells[3, 8] = "Нядзеля";
-            wSheet.Range("B3:H3").Borders(4).Weight = 1;
-            wSheet.Range("B4:H4").Borders(1).Weight = 1;
-            wSheet.Range("B4:H4").Borders(2).Weight = 1;
+            wSheet.Range("B3:H3").Borders(Border.Bottom).Weight = 1;
+            wSheet.Range("B4:H4").Borders(Border.Left).Weight = 1;
+            wSheet.Range("B4:H4").Borders(Border.Right).Weight = 1;
             wSheet.Range("B3:H3").HorizontalAlignment = 3;
             wSheet.Range("B3:H3").VerticalAlignment = 2;
             wSheet.Range("B4:H9").HorizontalAlignment = 2;
