@@ -103,13 +103,13 @@ namespace CalendarPrint
             DateTime[] dayArray = GetDaysOfCurrentMonth().ToArray();
 
             var firstDayInMonth = new DateTime(thisDate2.Year, thisDate2.Month, 1);
-            var weeknumInMonth = (int) firstDayInMonth.DayOfWeek;
-            if (weeknumInMonth == 0)
+            var firstWeekday = (int) firstDayInMonth.DayOfWeek;
+            if (firstWeekday == 0)
             {
                 column += 7;
             }
             else
-                column += weeknumInMonth;
+                column += firstWeekday;
             for (int i = 0; i < dayArray.Length; i++)
             {
                 wSheet.Cells[row, column + i] = dayArray[i].Day;
