@@ -181,17 +181,17 @@ namespace CalendarPrint
             
         }
 
-        public static void MarkBold(dynamic border)
+        public static void MarkThin(dynamic border)
         {
             border.Weight = Office.XlBorderWeight.xlThin;
         }
 
         private void MarkCell(dynamic cell, DateTime day)
         {
-            MarkBold(cell.Borders[Border.Top]);
-            MarkBold(cell.Borders[Border.Bottom]);
-            MarkBold(cell.Borders[Border.Left]);
-            MarkBold(cell.Borders[Border.Right]);
+            MarkThin(cell.Borders[Border.Top]);
+            MarkThin(cell.Borders[Border.Bottom]);
+            MarkThin(cell.Borders[Border.Left]);
+            MarkThin(cell.Borders[Border.Right]);
             if (day.DayOfWeek == DayOfWeek.Sunday)
             {
                 cell.Font.Color = -16776961;
